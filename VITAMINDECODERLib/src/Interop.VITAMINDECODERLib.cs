@@ -124,126 +124,126 @@ namespace VITAMINDECODERLib
         _IVitaminCtrlEvents
 	{
 		// Methods
-        public void OnClick(int a, int b)
+        public void OnClick(int lX, int lY)
 		{
    		    if (m_OnClickDelegate != null)
 		    {
-                m_OnClickDelegate(a, b);
+                m_OnClickDelegate(lX, lY);
 				return;
 			}
 			return;
 		}
 
-        public void OnConnectionBroken(EConnectionType a)
+        public void OnConnectionBroken(EConnectionType eConnType)
 		{
    		    if (m_OnConnectionBrokenDelegate != null)
 		    {
-                m_OnConnectionBrokenDelegate(a);
+                m_OnConnectionBrokenDelegate(eConnType);
 				return;
 			}
 			return;
 		}
 
-        public void OnNewAudioPiece(ref object a)
+        public void OnNewAudioPiece(ref object vPiece)
 		{
    		    if (m_OnNewAudioPieceDelegate != null)
 		    {
                 // Passing the parameter on by ref lets the handler's assignment reach the local
                 // copy, which in turn flows back out of this method's own ref parameter.
-                m_OnNewAudioPieceDelegate(ref a);
+                m_OnNewAudioPieceDelegate(ref vPiece);
 				return;
 			}
 			return;
 		}
 
-        public void OnConnectionOK(EConnectionType a)
+        public void OnConnectionOK(EConnectionType eConnType)
 		{
    		    if (m_OnConnectionOKDelegate != null)
 		    {
-                m_OnConnectionOKDelegate(a);
+                m_OnConnectionOKDelegate(eConnType);
 				return;
 			}
 			return;
 		}
 
-        public void OnRecordStatus(int a, int b)
+        public void OnRecordStatus(int lStatusCode, int lParam)
 		{
    		    if (m_OnRecordStatusDelegate != null)
 		    {
-                m_OnRecordStatusDelegate(a, b);
+                m_OnRecordStatusDelegate(lStatusCode, lParam);
 				return;
 			}
 			return;
 		}
 
-        public void OnMDAlert(ref object a)
+        public void OnMDAlert(ref object vWinStatus)
 		{
    		    if (m_OnMDAlertDelegate != null)
 		    {
-                m_OnMDAlertDelegate(ref a);
+                m_OnMDAlertDelegate(ref vWinStatus);
 				return;
 			}
 			return;
 		}
 
-        public void OnNewVideo(bool a, bool b, ref object c)
+        public void OnNewVideo(bool bSignal, bool bDecodedImg, ref object vPiece)
 		{
    		    if (m_OnNewVideoDelegate != null)
 		    {
                 // Both flags pass through unchanged; only the payload is shared by reference with
                 // the handler.
-                m_OnNewVideoDelegate(a, b, ref c);
+                m_OnNewVideoDelegate(bSignal, bDecodedImg, ref vPiece);
 				return;
 			}
 			return;
 		}
 
-        public void OnNewPacket(bool a, ref object b)
+        public void OnNewPacket(bool bVideo, ref object vPiece)
 		{
    		    if (m_OnNewPacketDelegate != null)
 		    {
-                m_OnNewPacketDelegate(a, ref b);
+                m_OnNewPacketDelegate(bVideo, ref vPiece);
 				return;
 			}
 			return;
 		}
 
-        public void OnRequestAVIFileName(ref object a)
+        public void OnRequestAVIFileName(ref object pvTime)
 		{
    		    if (m_OnRequestAVIFileNameDelegate != null)
 		    {
                 // Whatever the handler stores in the parameter is what this call hands back.
-                m_OnRequestAVIFileNameDelegate(ref a);
+                m_OnRequestAVIFileNameDelegate(ref pvTime);
 				return;
 			}
 			return;
 		}
 
-        public void OnAVIStatus(EAVIRecordState a)
+        public void OnAVIStatus(EAVIRecordState eStatus)
 		{
    		    if (m_OnAVIStatusDelegate != null)
 		    {
-                m_OnAVIStatusDelegate(a);
+                m_OnAVIStatusDelegate(eStatus);
 				return;
 			}
 			return;
 		}
 
-        public void OnServerModelType(EServerModelType a)
+        public void OnServerModelType(EServerModelType eNewServerModelType)
 		{
    		    if (m_OnServerModelTypeDelegate != null)
 		    {
-                m_OnServerModelTypeDelegate(a);
+                m_OnServerModelTypeDelegate(eNewServerModelType);
 				return;
 			}
 			return;
 		}
 
-        public void OnVideoSignalChange(EVideoSignalState a)
+        public void OnVideoSignalChange(EVideoSignalState eStatus)
 		{
    		    if (m_OnVideoSignalChangeDelegate != null)
 		    {
-                m_OnVideoSignalChangeDelegate(a);
+                m_OnVideoSignalChangeDelegate(eStatus);
 				return;
 			}
 			return;
@@ -259,21 +259,21 @@ namespace VITAMINDECODERLib
 			return;
 		}
 
-        public void OnHttpRequestFailed(int a)
+        public void OnHttpRequestFailed(int lRetCode)
 		{
    		    if (m_OnHttpRequestFailedDelegate != null)
 		    {
-                m_OnHttpRequestFailedDelegate(a);
+                m_OnHttpRequestFailedDelegate(lRetCode);
 				return;
 			}
 			return;
 		}
 
-        public void OnDIDOAlert(int a, int b)
+        public void OnDIDOAlert(int lChangeFlag, int lValue)
 		{
    		    if (m_OnDIDOAlertDelegate != null)
 		    {
-                m_OnDIDOAlertDelegate(a, b);
+                m_OnDIDOAlertDelegate(lChangeFlag, lValue);
 				return;
 			}
 			return;
