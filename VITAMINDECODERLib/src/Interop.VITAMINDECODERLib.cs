@@ -129,9 +129,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnClickDelegate != null)
 		    {
                 m_OnClickDelegate(lX, lY);
-				return;
 			}
-			return;
 		}
 
         public void OnConnectionBroken(EConnectionType eConnType)
@@ -139,9 +137,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnConnectionBrokenDelegate != null)
 		    {
                 m_OnConnectionBrokenDelegate(eConnType);
-				return;
 			}
-			return;
 		}
 
         public void OnNewAudioPiece(ref object vPiece)
@@ -151,9 +147,7 @@ namespace VITAMINDECODERLib
                 // Passing the parameter on by ref lets the handler's assignment reach the local
                 // copy, which in turn flows back out of this method's own ref parameter.
                 m_OnNewAudioPieceDelegate(ref vPiece);
-				return;
 			}
-			return;
 		}
 
         public void OnConnectionOK(EConnectionType eConnType)
@@ -161,9 +155,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnConnectionOKDelegate != null)
 		    {
                 m_OnConnectionOKDelegate(eConnType);
-				return;
 			}
-			return;
 		}
 
         public void OnRecordStatus(int lStatusCode, int lParam)
@@ -171,9 +163,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnRecordStatusDelegate != null)
 		    {
                 m_OnRecordStatusDelegate(lStatusCode, lParam);
-				return;
 			}
-			return;
 		}
 
         public void OnMDAlert(ref object vWinStatus)
@@ -181,9 +171,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnMDAlertDelegate != null)
 		    {
                 m_OnMDAlertDelegate(ref vWinStatus);
-				return;
 			}
-			return;
 		}
 
         public void OnNewVideo(bool bSignal, bool bDecodedImg, ref object vPiece)
@@ -193,9 +181,7 @@ namespace VITAMINDECODERLib
                 // Both flags pass through unchanged; only the payload is shared by reference with
                 // the handler.
                 m_OnNewVideoDelegate(bSignal, bDecodedImg, ref vPiece);
-				return;
 			}
-			return;
 		}
 
         public void OnNewPacket(bool bVideo, ref object vPiece)
@@ -203,9 +189,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnNewPacketDelegate != null)
 		    {
                 m_OnNewPacketDelegate(bVideo, ref vPiece);
-				return;
 			}
-			return;
 		}
 
         public void OnRequestAVIFileName(ref object pvTime)
@@ -214,9 +198,7 @@ namespace VITAMINDECODERLib
 		    {
                 // Whatever the handler stores in the parameter is what this call hands back.
                 m_OnRequestAVIFileNameDelegate(ref pvTime);
-				return;
 			}
-			return;
 		}
 
         public void OnAVIStatus(EAVIRecordState eStatus)
@@ -224,9 +206,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnAVIStatusDelegate != null)
 		    {
                 m_OnAVIStatusDelegate(eStatus);
-				return;
 			}
-			return;
 		}
 
         public void OnServerModelType(EServerModelType eNewServerModelType)
@@ -234,9 +214,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnServerModelTypeDelegate != null)
 		    {
                 m_OnServerModelTypeDelegate(eNewServerModelType);
-				return;
 			}
-			return;
 		}
 
         public void OnVideoSignalChange(EVideoSignalState eStatus)
@@ -244,9 +222,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnVideoSignalChangeDelegate != null)
 		    {
                 m_OnVideoSignalChangeDelegate(eStatus);
-				return;
 			}
-			return;
 		}
 
         public void OnReachMaxReconnection()
@@ -254,9 +230,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnReachMaxReconnectionDelegate != null)
 		    {
                 m_OnReachMaxReconnectionDelegate();
-				return;
 			}
-			return;
 		}
 
         public void OnHttpRequestFailed(int lRetCode)
@@ -264,9 +238,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnHttpRequestFailedDelegate != null)
 		    {
                 m_OnHttpRequestFailedDelegate(lRetCode);
-				return;
 			}
-			return;
 		}
 
         public void OnDIDOAlert(int lChangeFlag, int lValue)
@@ -274,9 +246,7 @@ namespace VITAMINDECODERLib
    		    if (m_OnDIDOAlertDelegate != null)
 		    {
                 m_OnDIDOAlertDelegate(lChangeFlag, lValue);
-				return;
 			}
-			return;
 		}
 
 
